@@ -1,0 +1,25 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Text;
+using AlveRa.SilverSocket.Shared;
+using Xunit;
+
+namespace AlveRa.SilverSocket.Tests
+{
+    public class SerializerTests
+    {
+        [Fact]
+        public void RoundTripsKnownTypesAndRefusesOthers()
+        {
+            var serializer = new DefaultMessageSerializer(new List<Type> { typeof(Request) });
+            var copy = (Request)serializer.Deserialize(serializer.Serialize(new Request { Name = "ping", Count = 3 }));
+            Assert.Equal("ping", copy.Name);
+            Assert.Equal(3, copy.Count);
+
+            Assert.Throws<SerializationException>(() => serializer.Serialize(new Reply()));
+            Assert.Throws<SerializationException>(() => serializer.Deserialize(Encoding.UTF8.GetBytes("no message").ToList()));
+        }
+    }
+}
