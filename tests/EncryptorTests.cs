@@ -35,10 +35,11 @@ namespace AlveRa.SilverSocket.Tests
         }
 
         [Fact]
-        public void ShortSaltOrKeyIsRefused()
+        public void SaltOrKeyShorterThanTenCharactersIsRefused()
         {
-            Assert.Throws<InvalidOperationException>(() => new DefaultMessageEncryptor("short", HashKey));
-            Assert.Throws<InvalidOperationException>(() => new DefaultMessageEncryptor(Salt, "short"));
+            Assert.Throws<InvalidOperationException>(() => new DefaultMessageEncryptor("123456789", HashKey));
+            Assert.Throws<InvalidOperationException>(() => new DefaultMessageEncryptor(Salt, "123456789"));
+            new DefaultMessageEncryptor("1234567890", "1234567890");
         }
     }
 }

@@ -18,7 +18,7 @@ namespace AlveRa.SilverSocket.Shared
 
         public DefaultMessageEncryptor(string salt, string hashKey)
         {
-            if (salt.Length < 9 || hashKey.Length < 9)
+            if (salt.Length < 10 || hashKey.Length < 10)
                 throw new InvalidOperationException("Parameters must be at least 10 characters.");
             _salt = salt;
             _hashKey = hashKey;
