@@ -21,5 +21,16 @@ namespace AlveRa.SilverSocket.Tests
             Assert.Throws<SerializationException>(() => serializer.Serialize(new Reply()));
             Assert.Throws<SerializationException>(() => serializer.Deserialize(Encoding.UTF8.GetBytes("no message").ToList()));
         }
+
+        [Fact]
+        public void SettingKnownMessagesChangesWhichTypesItSerializes()
+        {
+            var serializer = new DefaultMessageSerializer(new List<Type> { typeof(Request) });
+            Assert.Throws<SerializationException>(() => serializer.Serialize(new Reply()));
+
+            serializer.KnownMessages = new List<Type> { typeof(Request), typeof(Reply) };
+            var copy = (Reply)serializer.Deserialize(serializer.Serialize(new Reply { Answer = "yes" }));
+            Assert.Equal("yes", copy.Answer);
+        }
     }
 }

@@ -13,6 +13,7 @@ namespace AlveRa.SilverSocket.Shared
         #region Fields
 
         private DataContractSerializer _serializer;
+        private List<Type> _knownMessages;
 
         #endregion
 
@@ -20,7 +21,6 @@ namespace AlveRa.SilverSocket.Shared
 
         public DefaultMessageSerializer(List<Type> knownTypes)
         {
-            _serializer = new DataContractSerializer(knownTypes[0], knownTypes.ToArray());
             KnownMessages = knownTypes;
         }
 
@@ -28,7 +28,15 @@ namespace AlveRa.SilverSocket.Shared
 
         #region Implementation of IMessageSerializer
 
-        public List<Type> KnownMessages { get; set; }
+        public List<Type> KnownMessages
+        {
+            get { return _knownMessages; }
+            set
+            {
+                _serializer = new DataContractSerializer(value[0], value.ToArray());
+                _knownMessages = value;
+            }
+        }
 
         public List<byte> Serialize(DuplexMessage message)
         {
