@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Net.Sockets;
 using BrainTechLLC;
@@ -13,14 +14,14 @@ namespace AlveRa.SilverSocket.Shared
        
         #region Implementation of IMessageCompressor
 
-        public System.Collections.Generic.List<byte> Compress(System.Collections.Generic.List<byte> stream)
+        public List<byte> Compress(List<byte> stream)
         {
             return MiniLZO.Compress(stream.ToArray()).ToList();
         }
 
-        public System.Collections.Generic.List<byte> Decompress(System.Collections.Generic.List<byte> stream)
+        public List<byte> Decompress(List<byte> stream)
         {
-            return MiniLZO.Decompress(stream.ToArray()).ToList(); ;
+            return MiniLZO.Decompress(stream.ToArray()).ToList();
         }
 
         #endregion
