@@ -77,8 +77,7 @@ namespace AlveRa.SilverSocket.Shared
                     myCryptoStream.Close();
 
                     // Return the Decrypted Data.
-                    byte[] takeData = ms.ToArray();
-                    return takeData.ToList();
+                    return ms.ToArray().ToList();
                 }
             }
         }
